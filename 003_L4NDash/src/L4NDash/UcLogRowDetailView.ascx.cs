@@ -1,0 +1,9 @@
+namespace L4NDash {
+    
+    
+    public partial class UcLogRowDetailView
+    {
+        
+        protected global::System.Web.UI.WebControls.Table TableDetail;
+    }
+}

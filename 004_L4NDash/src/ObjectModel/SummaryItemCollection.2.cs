@@ -1,0 +1,16 @@
+using System;
+using System.Xml.Serialization;
+using log4net;
+using L4NDash;
+using L4NDash.LogRowFilter;
+using L4NDash.State;
+using L4NDash.Config;
+
+/////////////////////////////////////////////////////////////////////////////////////////
+// 
+// Object model for an L4NDash.ObjectModel.SummaryItemCollection
+//
+/////////////////////////////////////////////////////////////////////////////////////////
+namespace L4NDash.ObjectModel
+{
+}
