@@ -1,0 +1,8 @@
+namespace L4NDash.Config
+{
+    public enum CustomColumnDisplay
+    {
+        No,
+        Yes
+    }
+}

@@ -1,0 +1,7 @@
+namespace L4NDash.LogRowFilter
+{
+    public enum FilterCollectionType
+    {
+        SearchFilter
+    }
+}
