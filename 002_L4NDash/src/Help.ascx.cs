@@ -9,7 +9,7 @@ using System.Reflection;
 
 namespace L4NDash
 {
-    public class UcHelp : System.Web.UI.UserControl
+    public partial class UcHelp : System.Web.UI.UserControl
     {
         protected System.Web.UI.WebControls.PlaceHolder PlaceHolder1;
         protected string mHelpFile1;

@@ -10,7 +10,7 @@ namespace L4NDash
     /// <summary>
     /// Page footing user control
     /// </summary>
-    public class UcFooting : System.Web.UI.UserControl
+    public partial class UcFooting : System.Web.UI.UserControl
     {
 		protected System.Web.UI.WebControls.Label laUserId;
 		protected System.Web.UI.WebControls.Label laCopyright;

@@ -11,7 +11,7 @@ namespace L4NDash
 	/// <summary>
 	/// User control Detailed View in New events page.
 	/// </summary>
-	public class UcLogRowDetailView : System.Web.UI.UserControl
+	public partial class UcLogRowDetailView : System.Web.UI.UserControl
 	{
 		protected LogItem mLogItem;
         protected bool mIsShowMsgPage;

@@ -7,7 +7,7 @@ using log4net;
 
 namespace L4NDash
 {
-    public class UcErrorMessage : System.Web.UI.UserControl
+    public partial class UcErrorMessage : System.Web.UI.UserControl
     {
         int ErrMsgCount;
 

@@ -11,7 +11,7 @@ namespace L4NDash
 	/// <summary>
 	///		Summary description for _UcHeading.
 	/// </summary>
-	public class UcHeading : System.Web.UI.UserControl
+	public partial class UcHeading : System.Web.UI.UserControl
 	{
 		protected System.Web.UI.HtmlControls.HtmlAnchor A1;
 		protected System.Web.UI.WebControls.Table HeadingTable;

@@ -42,7 +42,7 @@ namespace L4NDash
                 L4NDash.L4NDashVersion L4NDashVersion = new L4NDashVersion();
                 XmlSerializer s = new XmlSerializer(typeof(L4NDashVersion));
 
-                HttpWebRequest hres = (HttpWebRequest)HttpWebRequest.Create("http://versioncheck.example/L4NDashVersion.xml");
+                HttpWebRequest hres = (HttpWebRequest)HttpWebRequest.Create(System.Configuration.ConfigurationSettings.AppSettings["VersionCheckUrl"] ?? "http://versioncheck.example/L4NDashVersion.xml");
                 hres.UserAgent = "L4NDash " + L4NDashUtil.GetCurVersion().ToString(4);
                 wresp = hres.GetResponse();
                 Stream stream = wresp.GetResponseStream();

@@ -46,7 +46,7 @@ namespace L4NDash.PageSettings
 
             // Prepare styelsheet list
 
-            DirectoryInfo dir = new DirectoryInfo(FNUtil.GetAppDirectory() + @"Stylesheet");
+            DirectoryInfo dir = new DirectoryInfo(FNUtil.GetAppDirectory() + @"StyleSheet");
             FileInfo[] s = dir.GetFiles();
             
             foreach (FileInfo fi in s)

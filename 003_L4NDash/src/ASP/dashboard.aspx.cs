@@ -119,9 +119,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_ucheading_ascx __BuildControlHeading() {
-            global::usercontrol_ucheading_ascx __ctrl;
-            __ctrl = new global::usercontrol_ucheading_ascx();
+        private global::ASP.usercontrol_ucheading_ascx __BuildControlHeading() {
+            global::ASP.usercontrol_ucheading_ascx __ctrl;
+            __ctrl = new global::ASP.usercontrol_ucheading_ascx();
             this.Heading = __ctrl;
             ((System.Web.UI.UserControl)(__ctrl)).InitializeAsUserControl(this.Page);
             __ctrl.ID = "Heading";
@@ -129,9 +129,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_ucerrormessage_ascx __BuildControlErrorMessage() {
-            global::usercontrol_ucerrormessage_ascx __ctrl;
-            __ctrl = new global::usercontrol_ucerrormessage_ascx();
+        private global::ASP.usercontrol_ucerrormessage_ascx __BuildControlErrorMessage() {
+            global::ASP.usercontrol_ucerrormessage_ascx __ctrl;
+            __ctrl = new global::ASP.usercontrol_ucerrormessage_ascx();
             this.ErrorMessage = __ctrl;
             ((System.Web.UI.UserControl)(__ctrl)).InitializeAsUserControl(this.Page);
             __ctrl.ID = "ErrorMessage";
@@ -139,9 +139,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::pagedashboard_ucsummarytable_ascx __BuildControlSummary() {
-            global::pagedashboard_ucsummarytable_ascx __ctrl;
-            __ctrl = new global::pagedashboard_ucsummarytable_ascx();
+        private global::ASP.pagedashboard_ucsummarytable_ascx __BuildControlSummary() {
+            global::ASP.pagedashboard_ucsummarytable_ascx __ctrl;
+            __ctrl = new global::ASP.pagedashboard_ucsummarytable_ascx();
             this.Summary = __ctrl;
             ((System.Web.UI.UserControl)(__ctrl)).InitializeAsUserControl(this.Page);
             __ctrl.ID = "Summary";
@@ -149,9 +149,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_uclogrows_ascx __BuildControlLogRows() {
-            global::usercontrol_uclogrows_ascx __ctrl;
-            __ctrl = new global::usercontrol_uclogrows_ascx();
+        private global::ASP.usercontrol_uclogrows_ascx __BuildControlLogRows() {
+            global::ASP.usercontrol_uclogrows_ascx __ctrl;
+            __ctrl = new global::ASP.usercontrol_uclogrows_ascx();
             this.LogRows = __ctrl;
             ((System.Web.UI.UserControl)(__ctrl)).InitializeAsUserControl(this.Page);
             __ctrl.ID = "LogRows";
@@ -159,9 +159,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_uclogrowdetailview_ascx __BuildControlLogRowDetailView() {
-            global::usercontrol_uclogrowdetailview_ascx __ctrl;
-            __ctrl = new global::usercontrol_uclogrowdetailview_ascx();
+        private global::ASP.usercontrol_uclogrowdetailview_ascx __BuildControlLogRowDetailView() {
+            global::ASP.usercontrol_uclogrowdetailview_ascx __ctrl;
+            __ctrl = new global::ASP.usercontrol_uclogrowdetailview_ascx();
             this.LogRowDetailView = __ctrl;
             ((System.Web.UI.UserControl)(__ctrl)).InitializeAsUserControl(this.Page);
             __ctrl.ID = "LogRowDetailView";
@@ -169,9 +169,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_ucfilter_ascx __BuildControlFilter() {
-            global::usercontrol_ucfilter_ascx __ctrl;
-            __ctrl = new global::usercontrol_ucfilter_ascx();
+        private global::ASP.usercontrol_ucfilter_ascx __BuildControlFilter() {
+            global::ASP.usercontrol_ucfilter_ascx __ctrl;
+            __ctrl = new global::ASP.usercontrol_ucfilter_ascx();
             this.Filter = __ctrl;
             ((System.Web.UI.UserControl)(__ctrl)).InitializeAsUserControl(this.Page);
             __ctrl.ID = "Filter";
@@ -179,9 +179,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_ucfooting_ascx __BuildControlFooting() {
-            global::usercontrol_ucfooting_ascx __ctrl;
-            __ctrl = new global::usercontrol_ucfooting_ascx();
+        private global::ASP.usercontrol_ucfooting_ascx __BuildControlFooting() {
+            global::ASP.usercontrol_ucfooting_ascx __ctrl;
+            __ctrl = new global::ASP.usercontrol_ucfooting_ascx();
             this.Footing = __ctrl;
             ((System.Web.UI.UserControl)(__ctrl)).InitializeAsUserControl(this.Page);
             __ctrl.ID = "Footing";
@@ -189,9 +189,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_uchelp_ascx __BuildControlHelp() {
-            global::usercontrol_uchelp_ascx __ctrl;
-            __ctrl = new global::usercontrol_uchelp_ascx();
+        private global::ASP.usercontrol_uchelp_ascx __BuildControlHelp() {
+            global::ASP.usercontrol_uchelp_ascx __ctrl;
+            __ctrl = new global::ASP.usercontrol_uchelp_ascx();
             this.Help = __ctrl;
             ((System.Web.UI.UserControl)(__ctrl)).InitializeAsUserControl(this.Page);
             __ctrl.ID = "Help";
@@ -207,28 +207,28 @@ namespace ASP {
             __ctrl.Method = "post";
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t<div class=\"Container\">\r\n\t\t\t\t<div>\r\n\t\t\t\t\t"));
-            global::usercontrol_ucheading_ascx __ctrl1 = this.__BuildControlHeading();
+            global::ASP.usercontrol_ucheading_ascx __ctrl1 = this.__BuildControlHeading();
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t</div>\r\n\t\t\t\t<div>\r\n\t\t\t\t\t"));
-            global::usercontrol_ucerrormessage_ascx __ctrl2 = this.__BuildControlErrorMessage();
+            global::ASP.usercontrol_ucerrormessage_ascx __ctrl2 = this.__BuildControlErrorMessage();
             __parser.AddParsedSubObject(__ctrl2);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t</div>\r\n\t\t\t\r\n\t\t\t\t<div>\r\n\t\t\t\t\t"));
-            global::pagedashboard_ucsummarytable_ascx __ctrl3 = this.__BuildControlSummary();
+            global::ASP.pagedashboard_ucsummarytable_ascx __ctrl3 = this.__BuildControlSummary();
             __parser.AddParsedSubObject(__ctrl3);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t</div>\r\n\t\t\t\t<div>\r\n\t\t\t\t\t"));
-            global::usercontrol_uclogrows_ascx __ctrl4 = this.__BuildControlLogRows();
+            global::ASP.usercontrol_uclogrows_ascx __ctrl4 = this.__BuildControlLogRows();
             __parser.AddParsedSubObject(__ctrl4);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t</div>\r\n\t\t\t\t<div>\r\n\t\t\t\t\t"));
-            global::usercontrol_uclogrowdetailview_ascx __ctrl5 = this.__BuildControlLogRowDetailView();
+            global::ASP.usercontrol_uclogrowdetailview_ascx __ctrl5 = this.__BuildControlLogRowDetailView();
             __parser.AddParsedSubObject(__ctrl5);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t</div>\r\n\t\t\t\t<div>\r\n\t\t\t\t\t"));
-            global::usercontrol_ucfilter_ascx __ctrl6 = this.__BuildControlFilter();
+            global::ASP.usercontrol_ucfilter_ascx __ctrl6 = this.__BuildControlFilter();
             __parser.AddParsedSubObject(__ctrl6);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t</div>\r\n\t\t\t\t<div>\r\n\t\t\t\t\t"));
-            global::usercontrol_ucfooting_ascx __ctrl7 = this.__BuildControlFooting();
+            global::ASP.usercontrol_ucfooting_ascx __ctrl7 = this.__BuildControlFooting();
             __parser.AddParsedSubObject(__ctrl7);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t</div>\r\n\t\t\t</div>\r\n\t\t\t<div>"));
-            global::usercontrol_uchelp_ascx __ctrl8 = this.__BuildControlHelp();
+            global::ASP.usercontrol_uchelp_ascx __ctrl8 = this.__BuildControlHelp();
             __parser.AddParsedSubObject(__ctrl8);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("</div>\r\n\t\t"));
             return __ctrl;

@@ -21,7 +21,7 @@ namespace ASP
 		public default_aspx() {
 			this.AppRelativeVirtualPath = "~/Default.aspx";
 			if ((default_aspx.__initialized == false)) {
-				default_aspx.__stringResource = this.ReadStringResource();
+				try { default_aspx.__stringResource = this.ReadStringResource(); } catch (HttpException) { } // no string resource in this assembly: those literal blocks stay empty
 				string[] dependencies;
 				dependencies = new string[3];
 				dependencies[0] = "~/Default.aspx";

@@ -20,7 +20,7 @@ namespace ASP {
         public pagehelp_help_aspx() {
             this.AppRelativeVirtualPath = "~/PageHelp/help.aspx";
             if ((__initialized == false)) {
-                __stringResource = this.ReadStringResource();
+                try { __stringResource = this.ReadStringResource(); } catch (System.Web.HttpException) { } // no string resource in this assembly: those literal blocks stay empty
                 string[] dependencies;
                 dependencies = new string[3];
                 dependencies[0] = "~/PageHelp/help.aspx";
@@ -117,9 +117,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_ucheading_ascx __BuildControlHeading() {
-            global::usercontrol_ucheading_ascx __ctrl;
-            __ctrl = new global::usercontrol_ucheading_ascx();
+        private global::ASP.usercontrol_ucheading_ascx __BuildControlHeading() {
+            global::ASP.usercontrol_ucheading_ascx __ctrl;
+            __ctrl = new global::ASP.usercontrol_ucheading_ascx();
             this.Heading = __ctrl;
             ((System.Web.UI.UserControl)(__ctrl)).InitializeAsUserControl(this.Page);
             __ctrl.ID = "Heading";
@@ -207,9 +207,9 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]
-        private global::usercontrol_ucfooting_ascx __BuildControlFooting() {
-            global::usercontrol_ucfooting_ascx __ctrl;
-            __ctrl = new global::usercontrol_ucfooting_ascx();
+        private global::ASP.usercontrol_ucfooting_ascx __BuildControlFooting() {
+            global::ASP.usercontrol_ucfooting_ascx __ctrl;
+            __ctrl = new global::ASP.usercontrol_ucfooting_ascx();
             this.Footing = __ctrl;
             ((System.Web.UI.UserControl)(__ctrl)).InitializeAsUserControl(this.Page);
             __ctrl.ID = "Footing";
@@ -225,7 +225,7 @@ namespace ASP {
             __ctrl.Method = "post";
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t<div class=\"Container\">\r\n\t\t\t\t<div>\r\n\t\t\t\t\t"));
-            global::usercontrol_ucheading_ascx __ctrl1 = this.__BuildControlHeading();
+            global::ASP.usercontrol_ucheading_ascx __ctrl1 = this.__BuildControlHeading();
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t</div>\r\n\t\t\t\t<div class=\"HeadingBar\">\r\n\t\t\t\t\tHelp\r\n\t\t\t\t</div>\r\n\t\t\t\t<div class=\"PanelContainer\">\r\n\t\t\t\t\t&nbsp;&nbsp;&nbsp;"));
             System.Web.UI.WebControls.CheckBox __ctrl2 = this.__BuildControlcbShowHelp();
@@ -249,7 +249,7 @@ namespace ASP {
             System.Web.UI.WebControls.Label __ctrl8 = this.__BuildControllaText5();
             __parser.AddParsedSubObject(__ctrl8);
             __parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(2881, 347, true));
-            global::usercontrol_ucfooting_ascx __ctrl9 = this.__BuildControlFooting();
+            global::ASP.usercontrol_ucfooting_ascx __ctrl9 = this.__BuildControlFooting();
             __parser.AddParsedSubObject(__ctrl9);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t</div>\r\n\t\t\t</div>\r\n\t\t"));
             return __ctrl;

@@ -53,9 +53,9 @@ namespace ASP
         /// InvalidCastException if the running application object is of any other type, so this
         /// holds only while the application class stays global_asax.
         /// </summary>
-        protected global::global_asax ApplicationInstance {
+        protected global::ASP.global_asax ApplicationInstance {
             get {
-                return ((global::global_asax)(this.Context.ApplicationInstance));
+                return ((global::ASP.global_asax)(this.Context.ApplicationInstance));
             }
         }
         

@@ -38,7 +38,7 @@ namespace L4NDash.State
         /// <summary>
         /// The key of the license file, or the evaluation (developer) key when there is no valid license file
         /// </summary>
-        public static FNProductKey ReadLicense()
+        private static FNProductKey ReadLicense()
         {
             FNProductKey key = new FNProductKey(FNUtil.GetAppDirectory() + AppConst.LicenseFileName);
             if (!key.IsValidKey || key.ProductCode != AppConst.ProductCode)

@@ -1,0 +1,6 @@
+namespace ASP
+{
+    public class global_asax : L4NDash.Global
+    {
+    }
+}

@@ -1,9 +1,0 @@
-namespace L4NDash {
-    
-    
-    public partial class UcLogRowDetailView
-    {
-        
-        protected global::System.Web.UI.WebControls.Table TableDetail;
-    }
-}
