@@ -128,6 +128,7 @@ namespace L4NDash.PageNewEvents
 
             LogRows.ShowDetailedView += new ShowDetailedViewHandler (this.ShowDetailedView);
 			Filter.ShowErrorMessage += new ShowErrorMessageHandler (ErrorMessage.SetErrorText);
+			RowCount.ShowErrorMessage += new ShowErrorMessageHandler (ErrorMessage.SetErrorText);
 			base.OnInit(e);
 		}
 		

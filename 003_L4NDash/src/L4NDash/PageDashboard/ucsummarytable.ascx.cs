@@ -58,6 +58,65 @@ namespace L4NDash.PageDashboard
 
         protected Table SummaryTable;
 
+        private L4NDash.ObjectModel.SummaryItemCollection mSumCollection;
+
+        /// <summary>
+        /// Counts per period and level, shown in the table
+        /// </summary>
+        public L4NDash.ObjectModel.SummaryItemCollection SumCollection
+        {
+            get { return mSumCollection; }
+            set { mSumCollection = value; }
+        }
+
+        /// <summary>
+        /// One row per period: name, total and a count per level, each count a link that lists those rows on the Dashboard
+        /// </summary>
+        protected override void OnPreRender(EventArgs e)
+        {
+            base.OnPreRender(e);
+            L4NDash.LogLevels levels = L4NDash.State.SessionData.GetSession().DataSource.Levels;
+
+            for (int cellIndex = 1; cellIndex < CellsPerRow; cellIndex++)
+            {
+                bool visible = cellIndex <= levels.Count + 1;
+                for (int rowIndex = 0; rowIndex < SummaryTable.Rows.Count; rowIndex++)
+                    SummaryTable.Rows[rowIndex].Cells[cellIndex].Visible = visible;
+                if (cellIndex > 1 && visible)
+                    SetText(SummaryTable.Rows[0].Cells[cellIndex], levels.Idx2Str(cellIndex - 2));
+            }
+
+            for (int rowIndex = 1; rowIndex < SummaryTable.Rows.Count; rowIndex++)
+            {
+                TableRow row = SummaryTable.Rows[rowIndex];
+                row.Visible = mSumCollection != null && rowIndex <= mSumCollection.Count;
+                if (!row.Visible)
+                    continue;
+
+                L4NDash.ObjectModel.SummaryItem item = mSumCollection[rowIndex - 1];
+                SetText(row.Cells[0], item.PeriodName);
+                row.Cells[0].ToolTip = item.PeriodComment;
+                int total = 0;
+                for (int level = 0; level < levels.Count && level < item.LevelCount.Count; level++)
+                {
+                    total += item.LevelCount[level];
+                    SetText(row.Cells[level + 2], CountLink(item.LevelCount[level], "Level=" + level + "&Time=" + item.Period));
+                }
+                SetText(row.Cells[1], CountLink(total, "Time=" + item.Period));
+            }
+        }
+
+        private static string CountLink(int count, string query)
+        {
+            return "<a href=\"Dashboard.aspx?" + query + "\">" + count + "</a>";
+        }
+
+        private static void SetText(TableCell cell, string text)
+        {
+            cell.Controls.Clear();
+            cell.Text = text;
+        }
+
         protected override void FrameworkInitialize()
         {
             base.FrameworkInitialize();
