@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Xunit;
+
+namespace L4NDash.Tests
+{
+    // Starts the site as the README does (run-site.sh) on log files that the tests write, and stops it at the end.
+    public class Site : IDisposable
+    {
+        public const string Url = "http://127.0.0.1:8080/";
+        public static readonly string Root = FindRoot();
+        public static readonly DateTime Now = DateTime.Now;
+
+        public Site()
+        {
+            File.WriteAllText(Path.Combine(Root, "site/Logs/tests.xml"),
+                XmlProviderTests.Event(Now.AddMinutes(-5), "ERROR", "App.Db", "disk full", "bob") +
+                XmlProviderTests.Event(Now.AddHours(-3), "INFO", "App.Web", "started", "ann") +
+                XmlProviderTests.Event(Now.AddDays(-3), "WARN", "App.Web", "slow &lt;page&gt;", "bob"));
+            File.WriteAllText(Path.Combine(Root, "site/Logs/Old/log.xml"),
+                "<event logger=\"Old.App\" timestamp=\"" + Now.AddMinutes(-10).ToString("yyyy-MM-ddTHH:mm:ss") + "\" level=\"FATAL\" thread=\"1\"><message>old crash</message></event>\r\n");
+            Process.Start(new ProcessStartInfo("bash", "run-site.sh 8080") { WorkingDirectory = Root, UseShellExecute = false });
+            for (int i = 0; i < 180; i++)
+            {
+                try
+                {
+                    if (new Browser().Get("Default.aspx").Contains("laVersionInfo"))
+                        return;
+                }
+                catch (Exception) { }
+                Thread.Sleep(1000);
+            }
+            throw new Exception("The site did not start");
+        }
+
+        public void Dispose()
+        {
+            Process.Start("pkill", "-f " + Root + "/.run/nginx.conf").WaitForExit();
+            Process.Start("pkill", "-f /applications=/:" + Root + "/site/").WaitForExit();
+            File.Delete(Path.Combine(Root, "site/Logs/tests.xml"));
+            File.Delete(Path.Combine(Root, "site/Logs/Old/log.xml"));
+        }
+
+        static string FindRoot()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "L4NDash.slnx")))
+                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            return dir;
+        }
+    }
+
+    [CollectionDefinition("Site")]
+    public class SiteCollection : ICollectionFixture<Site> { }
+
+    // A browser session: keeps cookies, posts forms back with their fields as a browser would.
+    public class Browser
+    {
+        public readonly CookieContainer Cookies = new CookieContainer();
+        private readonly HttpClient mClient;
+        public string Html;
+        public string Path;
+
+        public Browser(string baseUrl = Site.Url)
+        {
+            mClient = new HttpClient(new HttpClientHandler { CookieContainer = Cookies }) { BaseAddress = new Uri(baseUrl) };
+        }
+
+        public string Get(string path)
+        {
+            HttpResponseMessage resp = mClient.GetAsync(path).Result;
+            Path = resp.RequestMessage.RequestUri.AbsolutePath.TrimStart('/');
+            return Html = resp.Content.ReadAsStringAsync().Result;
+        }
+
+        // Posts the page's form back: its hidden, text, checked and selected fields, changed by the given ones
+        public string Post(Dictionary<string, string> changes, string eventTarget = null)
+        {
+            Dictionary<string, string> fields = new Dictionary<string, string>();
+            foreach (Match m in Regex.Matches(Html, "<input[^>]*>"))
+            {
+                Dictionary<string, string> a = Attributes(m.Value);
+                string type = a.ContainsKey("type") ? a["type"] : "text";
+                if (a.ContainsKey("name") && (type == "hidden" || type == "text" || (type == "checkbox" && a.ContainsKey("checked"))))
+                    fields[a["name"]] = WebUtility.HtmlDecode(a.ContainsKey("value") ? a["value"] : (type == "checkbox" ? "on" : ""));
+            }
+            foreach (Match m in Regex.Matches(Html, "<select[^>]*name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
+            {
+                Match opt = Regex.Match(m.Groups[2].Value, "<option selected=\"selected\" value=\"([^\"]*)\"");
+                if (opt.Success)
+                    fields[m.Groups[1].Value] = WebUtility.HtmlDecode(opt.Groups[1].Value);
+            }
+            if (eventTarget != null)
+                fields["__EVENTTARGET"] = eventTarget;
+            foreach (KeyValuePair<string, string> c in changes)
+            {
+                if (c.Value == null)
+                    fields.Remove(c.Key);
+                else
+                    fields[c.Key] = c.Value;
+            }
+            HttpResponseMessage resp = mClient.PostAsync(Path, new FormUrlEncodedContent(fields)).Result;
+            Path = resp.RequestMessage.RequestUri.AbsolutePath.TrimStart('/');
+            return Html = resp.Content.ReadAsStringAsync().Result;
+        }
+
+        public static Dictionary<string, string> Attributes(string tag)
+        {
+            Dictionary<string, string> a = new Dictionary<string, string>();
+            foreach (Match m in Regex.Matches(tag, "([\\w:-]+)=\"([^\"]*)\""))
+                a[m.Groups[1].Value] = m.Groups[2].Value;
+            return a;
+        }
+
+        // The text of an element with the given id
+        public string Text(string id)
+        {
+            Match m = Regex.Match(Html, "id=\"" + id + "\"[^>]*>(.*?)</(span|td)>", RegexOptions.Singleline);
+            return m.Success ? m.Groups[1].Value : null;
+        }
+    }
+
+    public static class Fields
+    {
+        public static Dictionary<string, string> Of(params string[] nameValues)
+        {
+            Dictionary<string, string> d = new Dictionary<string, string>();
+            for (int i = 0; i < nameValues.Length; i += 2)
+                d[nameValues[i]] = nameValues[i + 1];
+            return d;
+        }
+    }
+}
