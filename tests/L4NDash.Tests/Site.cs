@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
@@ -22,7 +23,8 @@ namespace L4NDash.Tests
             File.WriteAllText(Path.Combine(Root, "site/Logs/tests.xml"),
                 XmlProviderTests.Event(Now.AddMinutes(-5), "ERROR", "App.Db", "disk full", "bob") +
                 XmlProviderTests.Event(Now.AddHours(-3), "INFO", "App.Web", "started", "ann") +
-                XmlProviderTests.Event(Now.AddDays(-3), "WARN", "App.Web", "slow &lt;page&gt;", "bob"));
+                XmlProviderTests.Event(Now.AddDays(-3), "WARN", "App.Web", "slow &lt;page&gt;", "bob") +
+                string.Concat(System.Linq.Enumerable.Range(0, 5).Select(i => XmlProviderTests.Event(Now.AddMinutes(-10 - i), "DEBUG", "App.Tick", "tick " + i, "ann"))));
             File.WriteAllText(Path.Combine(Root, "site/Logs/Old/log.xml"),
                 "<event logger=\"Old.App\" timestamp=\"" + Now.AddMinutes(-10).ToString("yyyy-MM-ddTHH:mm:ss") + "\" level=\"FATAL\" thread=\"1\"><message>old crash</message></event>\r\n");
             Process.Start(new ProcessStartInfo("bash", "run-site.sh 8080") { WorkingDirectory = Root, UseShellExecute = false });
@@ -76,7 +78,7 @@ namespace L4NDash.Tests
         {
             HttpResponseMessage resp = mClient.GetAsync(path).Result;
             Path = resp.RequestMessage.RequestUri.AbsolutePath.TrimStart('/');
-            return Html = resp.Content.ReadAsStringAsync().Result;
+            Html = resp.Content.ReadAsStringAsync().Result; return Html;
         }
 
         // Posts the page's form back: its hidden, text, checked and selected fields, changed by the given ones
@@ -107,7 +109,7 @@ namespace L4NDash.Tests
             }
             HttpResponseMessage resp = mClient.PostAsync(Path, new FormUrlEncodedContent(fields)).Result;
             Path = resp.RequestMessage.RequestUri.AbsolutePath.TrimStart('/');
-            return Html = resp.Content.ReadAsStringAsync().Result;
+            Html = resp.Content.ReadAsStringAsync().Result; return Html;
         }
 
         public static Dictionary<string, string> Attributes(string tag)
@@ -121,8 +123,8 @@ namespace L4NDash.Tests
         // The text of an element with the given id
         public string Text(string id)
         {
-            Match m = Regex.Match(Html, "id=\"" + id + "\"[^>]*>(.*?)</(span|td)>", RegexOptions.Singleline);
-            return m.Success ? m.Groups[1].Value : null;
+            Match m = Regex.Match(Html, "<(\\w+)[^>]* id=\"" + id + "\"[^>]*>(.*?)</\\1>", RegexOptions.Singleline);
+            return m.Success ? m.Groups[2].Value : null;
         }
     }
 
