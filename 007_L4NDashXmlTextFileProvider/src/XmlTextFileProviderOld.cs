@@ -302,7 +302,6 @@ namespace L4NDashXmlTextFileProvider
                 Date = Date.AddSeconds(1);
 
                 LogItem li = ParseXmlLogEvent(node, id);
-                li.Date = Date;
 
                 if (li != null)
                     LogCol.AddSorted(li);

@@ -61,8 +61,10 @@ namespace L4NDash.Tests
             Assert.Contains("tick 4", b.Html);
 
             b.Post(Fields.Of(), Link(b, "Message"));
+            Assert.Matches("(?s)tick 3.*tick 4", b.Html);
+            Assert.DoesNotContain("started", b.Html);
             b.Post(Fields.Of(), Link(b, "Message"));
-            Assert.Contains("LogRows_LogRowGrid", b.Html);
+            Assert.Matches("(?s)started.*disk full", b.Html);
 
         }
 
@@ -83,8 +85,9 @@ namespace L4NDash.Tests
 
             b.Post(Fields.Of("Filter$TBCust01", "", "Filter$CBSaveAs", "on", "Filter$TBSaveAs", "", "Filter$BTUse", "Use"));
             Assert.Contains("Please enter a name", b.Text("ErrorMessage_laErrorText"));
-            b.Post(Fields.Of("Filter$TBCust01", "", "Filter$TBMessage", "", "Filter$CblLevel$3", "on", "Filter$DDLogger", "StartsWith", "Filter$TBLogger", "App.W", "Filter$CBSaveAs", "on", "Filter$TBSaveAs", "Web", "Filter$BTUse", "Use"));
+            b.Post(Fields.Of("Filter$TBCust01", "", "Filter$TBMessage", "", "Filter$CblLevel$3", "3", "Filter$DDLogger", "StartsWith", "Filter$TBLogger", "App.W", "Filter$CBSaveAs", "on", "Filter$TBSaveAs", "Web", "Filter$BTUse", "Use"));
             Assert.Contains("<option value=\"Web\">Web</option>", b.Html);
+            Assert.Contains("started", b.Html);
 
             Browser other = new Browser();
             other.Get("PageDashboard/Dashboard.aspx");

@@ -78,7 +78,7 @@ namespace L4NDash.Tests
         {
             HttpResponseMessage resp = mClient.GetAsync(path).Result;
             Path = resp.RequestMessage.RequestUri.AbsolutePath.TrimStart('/');
-            Html = resp.Content.ReadAsStringAsync().Result; return Html;
+            return Html = resp.Content.ReadAsStringAsync().Result;
         }
 
         // Posts the page's form back: its hidden, text, checked and selected fields, changed by the given ones
@@ -109,7 +109,7 @@ namespace L4NDash.Tests
             }
             HttpResponseMessage resp = mClient.PostAsync(Path, new FormUrlEncodedContent(fields)).Result;
             Path = resp.RequestMessage.RequestUri.AbsolutePath.TrimStart('/');
-            Html = resp.Content.ReadAsStringAsync().Result; return Html;
+            return Html = resp.Content.ReadAsStringAsync().Result;
         }
 
         public static Dictionary<string, string> Attributes(string tag)

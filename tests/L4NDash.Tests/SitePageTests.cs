@@ -38,6 +38,8 @@ namespace L4NDash.Tests
             Assert.Contains("(DataSource: XmlFileOld)", next.Html);
             Assert.Contains("old crash", next.Html);
             Assert.DoesNotContain("disk full", next.Html);
+            next.Get("PageDashboard/Dashboard.aspx");
+            Assert.Contains("Last hour</td><td><a href=\"Dashboard.aspx?Time=1\">1</a></td><td><a href=\"Dashboard.aspx?Level=0&Time=1\">1</a>", next.Html);
 
             Browser noCookie = new Browser();
             noCookie.Get("PageSettings/Settings.aspx");

@@ -99,7 +99,7 @@ namespace L4NDash.PageDashboard
             {
                 SqlFilter = SD.Filter.GetSqlFilter();
             }
-            string CacheName = "L4NSummaryTable";
+            string CacheName = "L4NSummaryTable" + SD.DataSource.Name;
             if (SqlFilter != null)
             {
                 CacheName += SqlFilter;

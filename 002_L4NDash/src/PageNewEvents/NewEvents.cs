@@ -93,10 +93,7 @@ namespace L4NDash.PageNewEvents
                 LogRows.SetPageSize(RowCount.PageSize);
             }
 
-            if (LogRows.LogItemCol == null || LogRows.LogItemCol.Count == 0)
-            {
-                LogRows.Visible = false;
-            }
+            LogRows.Visible = LogRows.LogItemCol != null && LogRows.LogItemCol.Count > 0;
 
         }
 
