@@ -305,11 +305,6 @@ namespace L4NDashSqlServerProvider
 				SqlCommand sqlCmd = sqlConn.CreateCommand();
 				sqlCmd.CommandText = DbStatements.GetSqlRowCountStatement( mTableName );
 				SqlDataReader sqlDr = ExecuteReader( sqlCmd, "Reading rowcount and table space info" );
-				if( !sqlDr.HasRows )
-				{
-					sqlConn.Close();
-					return null;
-				}
 
 				ret = new LogTableRowCount( mDataSourceConf.Levels.Count );
 
@@ -321,7 +316,7 @@ namespace L4NDashSqlServerProvider
 						ret.RowCount[ l ] += sqlDr.GetInt32( 0 );
 				}
 
-				if( sqlDr.NextResult() && sqlDr.Read() )
+				if( sqlDr.NextResult() && sqlDr.Read() && !sqlDr.IsDBNull( 0 ) )
 				{
 					DateTime date = sqlDr.GetDateTime( 0 );
 					ret.OldestRow = date;
@@ -330,7 +325,7 @@ namespace L4NDashSqlServerProvider
 				if( sqlDr.NextResult() && sqlDr.Read() )
 				{
 					string dataSize = sqlDr.GetString( 3 );
-					string indexSize = sqlDr.GetString( 5 );
+					string indexSize = sqlDr.GetString( 4 );
 					int keyworkLength = dataSize.IndexOf( ' ' );
 					if( keyworkLength > 0 )
 						ret.DataSize = long.Parse( dataSize.Substring( 0, keyworkLength + 1 ) );

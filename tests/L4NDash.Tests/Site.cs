@@ -27,6 +27,9 @@ namespace L4NDash.Tests
                 string.Concat(System.Linq.Enumerable.Range(0, 5).Select(i => XmlProviderTests.Event(Now.AddMinutes(-10 - i), "DEBUG", "App.Tick", "tick " + i, "ann"))));
             File.WriteAllText(Path.Combine(Root, "site/Logs/Old/log.xml"),
                 "<event logger=\"Old.App\" timestamp=\"" + Now.AddMinutes(-10).ToString("yyyy-MM-ddTHH:mm:ss") + "\" level=\"FATAL\" thread=\"1\"><message>old crash</message></event>\r\n");
+            string script = Path.Combine(Path.GetTempPath(), "l4ndash-test-rows.sql");
+            File.WriteAllText(script, SqlRows);
+            Process.Start(new ProcessStartInfo("dotnet", "run --project stubs/SqlServerStandIn -- --port 14330 --script " + script) { WorkingDirectory = Root, UseShellExecute = false });
             Process.Start(new ProcessStartInfo("bash", "run-site.sh 8080") { WorkingDirectory = Root, UseShellExecute = false });
             for (int i = 0; i < 180; i++)
             {
@@ -44,9 +47,24 @@ namespace L4NDash.Tests
         public void Dispose()
         {
             Process.Start("pkill", "-f " + Root + "/.run/nginx.conf").WaitForExit();
+            Process.Start("pkill", "-f SqlServerStandIn").WaitForExit();
             Process.Start("pkill", "-f /applications=/:" + Root + "/site/").WaitForExit();
             File.Delete(Path.Combine(Root, "site/Logs/tests.xml"));
             File.Delete(Path.Combine(Root, "site/Logs/Old/log.xml"));
+        }
+
+        // The rows of the SQL Server stand-in's log table, and an empty log table beside it
+        public static string SqlRows
+        {
+            get
+            {
+                string insert = "INSERT INTO Log (Date, Thread, Level, Logger, Message, Exception) VALUES ('{0:yyyy-MM-dd HH:mm:ss.fff}', '{1}', '{2}', '{3}', '{4}', {5})\r\n";
+                return string.Format(insert, Now.AddMinutes(-5), "5", "ERROR", "Sql.Db", "sql disk full", "'System.IO.IOException'") +
+                    string.Format(insert, Now.AddMinutes(-20), "5", "DEBUG", "Sql.Db", "sql tick", "NULL") +
+                    string.Format(insert, Now.AddHours(-3), "9", "INFO", "Sql.Web", "sql started", "NULL") +
+                    string.Format(insert, Now.AddDays(-3), "9", "WARN", "Sql.Web", "sql slow", "NULL") +
+                    "Create Table EmptyLog (Id int, Date datetime, Thread nvarchar(255), Level nvarchar(50), Logger nvarchar(255), Message nvarchar(4000), Exception nvarchar(2000))\r\n";
+            }
         }
 
         static string FindRoot()
