@@ -14,10 +14,6 @@ namespace L4NDash.Tests
             return Regex.Matches(b.Html, "LogRows\\$LogRowGrid\\$ctl\\d+\\$ctl00&#39;,&#39;&#39;\\)\">\\d+</a>").Count;
         }
 
-        static string Link(Browser b, string text)
-        {
-            return Regex.Match(b.Html, "__doPostBack\\(&#39;([^&]*)&#39;,&#39;&#39;\\)\">" + text + "<").Groups[1].Value;
-        }
 
         [Fact]
         public void DashboardSummaryDrillDownAndDetails()
@@ -32,7 +28,7 @@ namespace L4NDash.Tests
             b.Get("PageDashboard/Dashboard.aspx?Level=1&Time=1");
             Assert.Equal(1, Rows(b));
             Assert.Contains("disk full", b.Html);
-            b.Post(Fields.Of(), Link(b, "1"));
+            b.Post(Fields.Of(), b.Link("1"));
             Assert.Contains("App.Db", b.Text("LogRowDetailView_TableDetail"));
             Assert.Contains("ShowMessage.aspx?Id=1\">Show full message", b.Html);
 
@@ -46,7 +42,7 @@ namespace L4NDash.Tests
             Browser b = new Browser();
             b.Get("PageNewEvents/NewEvents.aspx");
             Assert.Contains("tick 4", b.Html);
-            b.Post(Fields.Of(), Link(b, "1"));
+            b.Post(Fields.Of(), b.Link("1"));
             Assert.Contains("App.Db", b.Text("LogRowDetailView_TableDetail"));
 
             b.Post(Fields.Of("RowCount$TBRetrieveCount", "3001", "RowCount$TBPageSize", "abc", "RowCount$BTUse", "Use"));
@@ -60,10 +56,10 @@ namespace L4NDash.Tests
             Assert.Equal(2, Rows(b));
             Assert.Contains("tick 4", b.Html);
 
-            b.Post(Fields.Of(), Link(b, "Message"));
+            b.Post(Fields.Of(), b.Link("Message"));
             Assert.Matches("(?s)tick 3.*tick 4", b.Html);
             Assert.DoesNotContain("started", b.Html);
-            b.Post(Fields.Of(), Link(b, "Message"));
+            b.Post(Fields.Of(), b.Link("Message"));
             Assert.Matches("(?s)started.*disk full", b.Html);
 
         }

@@ -35,13 +35,14 @@ namespace L4NDash.Tests
             {
                 try
                 {
+                    new System.Net.Sockets.TcpClient("127.0.0.1", 14330).Close();
                     if (new Browser().Get("Default.aspx").Contains("laVersionInfo"))
                         return;
                 }
                 catch (Exception) { }
                 Thread.Sleep(1000);
             }
-            throw new Exception("The site did not start");
+            throw new Exception("The site or the SQL Server stand-in did not start");
         }
 
         public void Dispose()
@@ -136,6 +137,12 @@ namespace L4NDash.Tests
             foreach (Match m in Regex.Matches(tag, "([\\w:-]+)=\"([^\"]*)\""))
                 a[m.Groups[1].Value] = m.Groups[2].Value;
             return a;
+        }
+
+        // The __doPostBack target of the link with the given text
+        public string Link(string text)
+        {
+            return Regex.Match(Html, "__doPostBack\\(&#39;([^&]*)&#39;,&#39;&#39;\\)\">" + text + "<").Groups[1].Value;
         }
 
         // The text of an element with the given id

@@ -19,10 +19,6 @@ namespace L4NDash.Tests
             return b;
         }
 
-        static string Link(Browser b, string text)
-        {
-            return Regex.Match(b.Html, "__doPostBack\\(&#39;([^&]*)&#39;,&#39;&#39;\\)\">" + text + "<").Groups[1].Value;
-        }
 
         [Fact]
         public void DashboardSummaryAndDrillDown()
@@ -37,7 +33,7 @@ namespace L4NDash.Tests
             b.Get("PageDashboard/Dashboard.aspx?Level=1&Time=1");
             Assert.Contains("sql disk full", b.Html);
             Assert.DoesNotContain("sql tick", b.Html);
-            b.Post(Fields.Of(), Link(b, "1"));
+            b.Post(Fields.Of(), b.Link("1"));
             Assert.Contains("System.IO.IOException", b.Text("LogRowDetailView_TableDetail"));
 
             b.Get("PageDashboard/Dashboard.aspx?Level=0&Time=1");
