@@ -52,6 +52,7 @@ namespace L4NDash.Tests
             Process.Start("pkill", "-f /applications=/:" + Root + "/site/").WaitForExit();
             File.Delete(Path.Combine(Root, "site/Logs/tests.xml"));
             File.Delete(Path.Combine(Root, "site/Logs/Old/log.xml"));
+            File.Delete(Path.Combine(Root, "site/SearchFilters.xml"));
         }
 
         // The rows of the SQL Server stand-in's log table, and an empty log table beside it
