@@ -14,8 +14,8 @@ namespace L4NDash
         int mHelpModus;
         int mDemoModus;
         int mSummaryTableCacheTime;
-        bool mRowTableShowLogger = true;
-        bool mRowTableShowMessage = true;
+        bool mRowTableShowLogger;
+        bool mRowTableShowMessage;
 
         public DataSourceItemCollection DataSourceCol
         {
