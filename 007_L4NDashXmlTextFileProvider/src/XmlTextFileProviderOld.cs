@@ -160,7 +160,7 @@ namespace L4NDashXmlTextFileProvider
             if (CacheEnt == null)
                 log.Warn("Did not find any cache entry when calculating space");
             else
-                cnt.DataSize = CacheEnt.FileSize;
+                cnt.DataSize = CacheEnt.FileSize / 1024;
 
             return cnt;
         }

@@ -125,6 +125,18 @@ namespace L4NDash.Tests
         }
 
         [Fact]
+        public void CleanUpShowsTheOneFileSourceSizeInKB()
+        {
+            Browser b = new Browser();
+            b.Get("PageSettings/Settings.aspx");
+            b.Post(Fields.Of("LBDataSource", "XmlFileOld", "btSave", "Save"));
+            b.Get("PageCleanUp/CleanUp.aspx");
+            long kb = new FileInfo(Path.Combine(Site.Root, "site/Logs/Old/log.xml")).Length / 1024;
+            Assert.True(kb >= 2);
+            Assert.Matches("Data\\s*</td><td>\\s*" + kb + ".00 KB</td>", b.Html);
+        }
+
+        [Fact]
         public void RemoteRequestWithDeveloperLicenseGoesToDeveloperOnly()
         {
             string run = Path.Combine(Site.Root, ".run");

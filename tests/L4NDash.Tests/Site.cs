@@ -26,7 +26,8 @@ namespace L4NDash.Tests
                 XmlProviderTests.Event(Now.AddDays(-3), "WARN", "App.Web", "slow &lt;page&gt;", "bob") +
                 string.Concat(System.Linq.Enumerable.Range(0, 5).Select(i => XmlProviderTests.Event(Now.AddMinutes(-10 - i), "DEBUG", "App.Tick", "tick " + i, "ann"))));
             File.WriteAllText(Path.Combine(Root, "site/Logs/Old/log.xml"),
-                "<event logger=\"Old.App\" timestamp=\"" + Now.AddMinutes(-10).ToString("yyyy-MM-ddTHH:mm:ss") + "\" level=\"FATAL\" thread=\"1\"><message>old crash</message></event>\r\n");
+                "<event logger=\"Old.App\" timestamp=\"" + Now.AddMinutes(-10).ToString("yyyy-MM-ddTHH:mm:ss") + "\" level=\"FATAL\" thread=\"1\"><message>old crash</message><exception>System.IO.IOException: old crash" +
+                string.Concat(Enumerable.Repeat("\r\n   at Old.App.Program.Main()", 80)) + "</exception></event>\r\n");
             string script = Path.Combine(Path.GetTempPath(), "l4ndash-test-rows.sql");
             File.WriteAllText(script, SqlRows);
             Process.Start(new ProcessStartInfo("dotnet", "run --project stubs/SqlServerStandIn -- --port 14330 --script " + script) { WorkingDirectory = Root, UseShellExecute = false });

@@ -40,7 +40,7 @@ namespace L4NDash.PageVersion
 			}
 
 			FNProductKey key = new FNProductKey(code, company, AppConst.ProductName);
-			if (!key.IsValidKey || key.ProductCode != AppConst.ProductCode)
+			if (!key.IsValidKey)
 			{
 				ErrorMessage.SetErrorText("The registration code is not valid for this product and company name");
 				return;

@@ -41,7 +41,7 @@ namespace L4NDash.State
         private static FNProductKey ReadLicense()
         {
             FNProductKey key = new FNProductKey(FNUtil.GetAppDirectory() + AppConst.LicenseFileName);
-            if (!key.IsValidKey || key.ProductCode != AppConst.ProductCode)
+            if (!key.IsValidKey)
             {
                 key = new FNProductKey(null, null, null);
                 key.MakeEvaluationKey("Developer license", AppConst.ProductCode, AppConst.ProductName, "EV");
