@@ -127,9 +127,7 @@ namespace L4NDash.Tests
         [Fact]
         public void CleanUpShowsTheOneFileSourceSizeInKB()
         {
-            Browser b = new Browser();
-            b.Get("PageSettings/Settings.aspx");
-            b.Post(Fields.Of("LBDataSource", "XmlFileOld", "btSave", "Save"));
+            Browser b = Browser.OnDataSource("XmlFileOld");
             b.Get("PageCleanUp/CleanUp.aspx");
             long kb = new FileInfo(Path.Combine(Site.Root, "site/Logs/Old/log.xml")).Length / 1024;
             Assert.True(kb >= 2);

@@ -95,6 +95,15 @@ namespace L4NDash.Tests
             mClient = new HttpClient(new HttpClientHandler { CookieContainer = Cookies }) { BaseAddress = new Uri(baseUrl) };
         }
 
+        // A session that has chosen the given data source on the Settings page
+        public static Browser OnDataSource(string dataSource)
+        {
+            Browser b = new Browser();
+            b.Get("PageSettings/Settings.aspx");
+            b.Post(Fields.Of("LBDataSource", dataSource, "btSave", "Save"));
+            return b;
+        }
+
         public string Get(string path)
         {
             HttpResponseMessage resp = mClient.GetAsync(path).Result;

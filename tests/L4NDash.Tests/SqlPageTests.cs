@@ -11,19 +11,10 @@ namespace L4NDash.Tests
     [Collection("Site")]
     public class SqlPageTests
     {
-        static Browser SqlSession()
-        {
-            Browser b = new Browser();
-            b.Get("PageSettings/Settings.aspx");
-            b.Post(Fields.Of("LBDataSource", "SqlServer", "btSave", "Save"));
-            return b;
-        }
-
-
         [Fact]
         public void DashboardSummaryAndDrillDown()
         {
-            Browser b = SqlSession();
+            Browser b = Browser.OnDataSource("SqlServer");
             b.Get("PageDashboard/Dashboard.aspx");
             Assert.Contains("(DataSource: SqlServer)", b.Html);
             Assert.Matches("Last hour</td><td><a href=\"Dashboard.aspx\\?Time=1\">2</a></td><td><a[^>]*>0</a></td><td><a[^>]*>1</a></td><td><a[^>]*>0</a></td><td><a[^>]*>0</a></td><td><a[^>]*>1</a>", b.Html);
@@ -43,7 +34,7 @@ namespace L4NDash.Tests
         [Fact]
         public void NewEventsWithFilterAndLoggerList()
         {
-            Browser b = SqlSession();
+            Browser b = Browser.OnDataSource("SqlServer");
             b.Get("PageNewEvents/NewEvents.aspx");
             Assert.Matches("(?s)sql disk full.*sql tick.*sql started.*sql slow", b.Html);
 
@@ -63,7 +54,7 @@ namespace L4NDash.Tests
         [Fact]
         public void ShowMessageForOneIdOrNone()
         {
-            Browser b = SqlSession();
+            Browser b = Browser.OnDataSource("SqlServer");
             b.Get("PageShowMessage/ShowMessage.aspx?Id=3");
             Assert.Contains("sql started", b.Text("LogRowDetailView_TableDetail"));
             b.Get("PageShowMessage/ShowMessage.aspx?Id=40");
@@ -73,7 +64,7 @@ namespace L4NDash.Tests
         [Fact]
         public void CleanUpCountsSizesAndOldestRow()
         {
-            Browser b = SqlSession();
+            Browser b = Browser.OnDataSource("SqlServer");
             b.Get("PageCleanUp/CleanUp.aspx");
             Assert.Matches("ERROR</td><td>\\s*1</td>", b.Html);
             Assert.Matches("Total rows</b></td><td>\\s*4</td>", b.Html);
