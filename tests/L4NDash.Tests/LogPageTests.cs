@@ -14,7 +14,6 @@ namespace L4NDash.Tests
             return Regex.Matches(b.Html, "LogRows\\$LogRowGrid\\$ctl\\d+\\$ctl00&#39;,&#39;&#39;\\)\">\\d+</a>").Count;
         }
 
-
         [Fact]
         public void DashboardSummaryDrillDownAndDetails()
         {
@@ -61,7 +60,6 @@ namespace L4NDash.Tests
             Assert.DoesNotContain("started", b.Html);
             b.Post(Fields.Of(), b.Link("Message"));
             Assert.Matches("(?s)started.*disk full", b.Html);
-
         }
 
         [Fact]

@@ -24,7 +24,7 @@ namespace L4NDash.Tests
                 XmlProviderTests.Event(Now.AddMinutes(-5), "ERROR", "App.Db", "disk full", "bob") +
                 XmlProviderTests.Event(Now.AddHours(-3), "INFO", "App.Web", "started", "ann") +
                 XmlProviderTests.Event(Now.AddDays(-3), "WARN", "App.Web", "slow &lt;page&gt;", "bob") +
-                string.Concat(System.Linq.Enumerable.Range(0, 5).Select(i => XmlProviderTests.Event(Now.AddMinutes(-10 - i), "DEBUG", "App.Tick", "tick " + i, "ann"))));
+                string.Concat(Enumerable.Range(0, 5).Select(i => XmlProviderTests.Event(Now.AddMinutes(-10 - i), "DEBUG", "App.Tick", "tick " + i, "ann"))));
             File.WriteAllText(Path.Combine(Root, "site/Logs/Old/log.xml"),
                 "<event logger=\"Old.App\" timestamp=\"" + Now.AddMinutes(-10).ToString("yyyy-MM-ddTHH:mm:ss") + "\" level=\"FATAL\" thread=\"1\"><message>old crash</message><exception>System.IO.IOException: old crash" +
                 string.Concat(Enumerable.Repeat("\r\n   at Old.App.Program.Main()", 80)) + "</exception></event>\r\n");
