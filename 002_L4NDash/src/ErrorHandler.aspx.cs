@@ -37,7 +37,7 @@ namespace L4NDash
 		{
 			if (str == null)
 				return "";
-			return str.Replace("\r\n","<br>");
+			return HttpUtility.HtmlEncode(str).Replace("\r\n","<br>");
 		}
 		#endregion
 

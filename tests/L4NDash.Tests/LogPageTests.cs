@@ -109,6 +109,8 @@ namespace L4NDash.Tests
             b.Get("PageShowMessage/ShowMessage.aspx?Id=abc");
             Assert.Equal("ErrorHandler.aspx", b.Path);
             Assert.Contains("Input string was not in a correct format", b.Text("LabMessage"));
+            b.Get("PageShowMessage/ShowMessage.aspx?Id=%3Cb%3Ex");
+            Assert.Contains("(Id=&quot;&lt;b&gt;x&quot;)", b.Text("LabMessage"));
         }
 
         [Fact]

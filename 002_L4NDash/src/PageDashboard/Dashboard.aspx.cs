@@ -67,7 +67,10 @@ namespace L4NDash.PageDashboard
 						{ mQueryLevel = -1; }
 						break;
 					case "TIME":
-						mQueryTime = Request.QueryString.GetValues(i)[0];
+						try
+						{ mQueryTime = int.Parse(Request.QueryString.GetValues(i)[0]).ToString(); }
+						catch
+						{ mQueryTime = ""; }
 						break;
 					case "ID":
 						mQueryId = Request.QueryString.GetValues(i)[0];
@@ -135,6 +138,12 @@ namespace L4NDash.PageDashboard
 			int EndIndex = 0;
 			if (mQueryTime.Length > 0)
 				StartIndex = EndIndex = int.Parse(mQueryTime) - 1;
+			if (StartIndex < 0 || StartIndex >= SC.Count)
+			{
+				LogRows.Visible = false;
+				SD.PutSession();
+				return;
+			}
 
 			// get log rows
 			LogItemCollection lic = dal.GetLogItems(mQueryLevel
