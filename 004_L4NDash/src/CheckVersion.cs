@@ -9,7 +9,7 @@ namespace L4NDash
 {
     public class CheckVersion
     {
-        public bool Successful;
+        public volatile bool Successful;
         public bool InProgress;
         L4NDashVersion VersionInfo;
         ThreadStart thr;
@@ -53,9 +53,9 @@ namespace L4NDash
                 vreader.Close();
                 wresp.Close();
                 
+                VersionInfo = L4NDashVersion;
                 Successful = true;
                 InProgress = false;
-                VersionInfo = L4NDashVersion;
             }
             catch (Exception ex)
             {

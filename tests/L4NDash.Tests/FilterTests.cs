@@ -43,6 +43,16 @@ namespace L4NDash.Tests
         }
 
         [Fact]
+        public void EndsWithTextThatAlsoComesEarlier()
+        {
+            FilterColumnItem fci = new FilterColumnItem();
+            fci.ColumnType = FilterColumnType.Logger;
+            fci.FilterType = FilterMatchType.EndWidth;
+            fci.FilterValue = "Data";
+            Assert.True(fci.IsMatch("Data.Reader.Data"));
+        }
+
+        [Fact]
         public void RowMustMatchLevelsAndColumns()
         {
             DashConfig conf = TestContext.ReadConfig(ConfigTests.Section);

@@ -60,6 +60,8 @@ namespace L4NDash.Tests
             Assert.DoesNotContain("started", b.Html);
             b.Post(Fields.Of(), b.Link("Message"));
             Assert.Matches("(?s)started.*disk full", b.Html);
+            b.Post(Fields.Of(), b.Link("Message"));
+            Assert.Matches("(?s)tick 3.*tick 4", b.Html);
         }
 
         [Fact]

@@ -289,7 +289,7 @@ namespace L4NDash.LogRowFilter
             bool bFilterSaysOk = true;
 
             // Levels are always in play, if a level filter exist it takes precedence over the individual column filters
-            bFilterSaysOk = IsLevelIncluded(li.LevelIdx);
+            bFilterSaysOk = mLevelValueList.Count == 0 || IsLevelIncluded(li.LevelIdx);
 
             if (!bFilterSaysOk) { return (false); }
 

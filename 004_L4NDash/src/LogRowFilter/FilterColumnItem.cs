@@ -184,7 +184,7 @@ namespace L4NDash.LogRowFilter
                             MatchResult = 0;
                         else
                         {
-                            idx = Value.IndexOf(FilterValue);
+                            idx = Value.LastIndexOf(FilterValue);
                             if (idx < 0 || ((Value.Length - FilterValue.Length) - idx) != 0)
                                 MatchResult = 0;
                             else

@@ -23,7 +23,7 @@ namespace L4NDash.LogRowFilter
             Item.Validate();
             base.Insert(Index, Item);
         }
-        protected new void SetItem(int Index, FilterColumnItem Item)
+        protected override void SetItem(int Index, FilterColumnItem Item)
         {
             Item.Validate();
             base.SetItem(Index, Item);

@@ -86,11 +86,12 @@ namespace L4NDash.ObjectModel
         public void SortCollection(string sortExpression)
         {
             ListSortDirection direction;
-            if (sortExpression == m_SortColumnName)
+            if (sortExpression == m_SortColumnName && m_SortDirection == ListSortDirection.Ascending)
                 direction = ListSortDirection.Descending;
             else
                 direction = ListSortDirection.Ascending;
             m_SortColumnName = sortExpression;
+            m_SortDirection = direction;
 
             
             m_SortCustColumnIdx = -1;
@@ -182,7 +183,7 @@ namespace L4NDash.ObjectModel
                 }
                 else if (yValue is IComparable)
                 {
-                    retValue = ((IComparable)yValue).CompareTo(xValue);
+                    retValue = -((IComparable)yValue).CompareTo(xValue);
                 }
                 else if (!xValue.Equals(yValue))
                 {
