@@ -46,7 +46,7 @@ namespace L4NDashXmlTextFileProvider
 
                 string fileOrPattern = singleFilename.Trim();
 
-                if (fileOrPattern.IndexOf('*') >= 0 || fileOrPattern.IndexOf('?') > 0)
+                if (fileOrPattern.IndexOf('*') >= 0 || fileOrPattern.IndexOf('?') >= 0)
                 {
                     // It's a file pattern, potentially several files
                     

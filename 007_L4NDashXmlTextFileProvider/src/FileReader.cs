@@ -41,7 +41,7 @@ namespace L4NDashXmlTextFileProvider
             catch (Exception e)
             {
                 log.Warn("Error accessing the file", e);
-                return;
+                throw;
             }
         }
 

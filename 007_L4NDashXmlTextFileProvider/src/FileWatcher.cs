@@ -34,7 +34,7 @@ namespace L4NDashXmlTextFileProvider {
         if (file.IsFolder) {
           watch = new FileSystemWatcher(pathname);
           watch.Filter = filter;
-          watch.NotifyFilter = NotifyFilters.LastWrite | NotifyFilters.LastAccess | NotifyFilters.CreationTime;
+          watch.NotifyFilter = NotifyFilters.FileName | NotifyFilters.LastWrite | NotifyFilters.LastAccess | NotifyFilters.CreationTime;
           watch.Created += new FileSystemEventHandler(fs_FolderChange);
           watch.Deleted += new FileSystemEventHandler(fs_FolderChange);
           watch.Renamed += new RenamedEventHandler(fs_FolderChange);

@@ -141,18 +141,28 @@ namespace L4NDashXmlTextFileProvider
 
             if (fileInfo.Length < fc.FileSize)
             {
-                // Log rotating?
+                // Log rotating? The rows of all files are cleared, so all files are read again
                 LogCol.Clear();
-                fc.FileSize = 0;
+                foreach (FileCache other in mProvider.mCacheEnt.Files)
+                {
+                    other.FileSize = 0;
+                    if (other != fc && !other.IsFolder)
+                        ReadXmlFile(LogCol, other);
+                }
             }
 
             log.Debug("Reading log rows from: " + fc.FileName);
 
             FileReader fileReader = new FileReader(fileInfo, fc.FileSize );
 
-            this.ParseXmlString(fileReader, LogCol);
-
-            fileReader.Close();
+            try
+            {
+                this.ParseXmlString(fileReader, LogCol);
+            }
+            finally
+            {
+                fileReader.Close();
+            }
 
             fc.FileSize = fileInfo.Length;
         }

@@ -22,6 +22,7 @@ namespace L4NDashXmlTextFileProvider
         private int mCacheTime;
         private int mMaxRows;
         private string CacheKey = "L4NDash.XMLTextFileProvider";
+        private static readonly object SyncObject = new object();
 
         public void SetConfig(DashConfig DashConf, DataSourceItem DataSourceConf)
         {
@@ -189,27 +190,29 @@ namespace L4NDashXmlTextFileProvider
 
         private LogItemCollection GetAllLogEventsFromXmlTextFile()
         {
-
-            CacheEntry CacheEnt = (CacheEntry)L4NDashUtil.GetCacheObject(CacheKey);
-
-            if (CacheEnt != null)
+            lock (SyncObject)
             {
-                log.Debug("Updating cache with new rows form File: " + mFileName);
+                CacheEntry CacheEnt = (CacheEntry)L4NDashUtil.GetCacheObject(CacheKey);
+
+                if (CacheEnt != null)
+                {
+                    log.Debug("Updating cache with new rows form File: " + mFileName);
+                }
+                else
+                {
+                    CacheEnt = new CacheEntry();
+                    CacheEnt.LogCol = new LogItemCollection();
+                    CacheEnt.FileSize = 0;
+                    log.Debug("Retrieving LogRows from File: " + mFileName);
+                }
+
+                CacheEnt.FileSize = this.ReadXmlFile(CacheEnt.LogCol, CacheEnt.FileSize);
+
+                log.Debug("Saving LogRows to cache");
+                L4NDashUtil.SaveCacheObject(CacheEnt, CacheKey, mCacheTime);
+
+                return CacheEnt.LogCol;
             }
-            else
-            {
-                CacheEnt = new CacheEntry();
-                CacheEnt.LogCol = new LogItemCollection();
-                CacheEnt.FileSize = 0;
-                log.Debug("Retrieving LogRows from File: " + mFileName);
-            }
-
-            CacheEnt.FileSize = this.ReadXmlFile(CacheEnt.LogCol, CacheEnt.FileSize);
-
-            log.Debug("Saving LogRows to cache");
-            L4NDashUtil.SaveCacheObject(CacheEnt, CacheKey, mCacheTime);
-
-            return CacheEnt.LogCol;
         }
 
         /// <summary>
@@ -247,7 +250,7 @@ namespace L4NDashXmlTextFileProvider
             catch (System.Exception e)
             {
                 log.Warn("Error accessing the file", e);
-                return 0;
+                return StartPos;
             }
 
             using (fs)

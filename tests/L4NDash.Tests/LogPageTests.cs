@@ -134,6 +134,7 @@ namespace L4NDash.Tests
             long kb = new FileInfo(Path.Combine(Site.Root, "site/Logs/Old/log.xml")).Length / 1024;
             Assert.True(kb >= 2);
             Assert.Matches("Data\\s*</td><td>\\s*" + kb + ".00 KB</td>", b.Html);
+            Assert.Contains(Site.Now.AddMinutes(-10).ToString("yyyy/MM/dd HH:mm:ss"), b.Html);
         }
 
         [Fact]

@@ -57,6 +57,11 @@ namespace L4NDash.Tests
             Assert.Equal(now.AddDays(-3).ToString("s"), count.OldestRow.ToString("s"));
             Assert.Equal(new[] { "App.Web", "App.Db" }, new[] { provider.GetLoggerItems()[0].Name, provider.GetLoggerItems()[1].Name });
             Assert.False(provider.IsSupported(DataProviderActions.Delete));
+
+            File.WriteAllText(Path.Combine(dir, "a.xml"), Event(now.AddMinutes(-2), "INFO", "App.Web", "rotated", "ann"));
+            rows = provider.GetLatestLogItems(-1, null);
+            Assert.Equal(2, rows.Count);
+            Assert.Equal(new[] { "slow", "rotated" }, new[] { rows[0].Message, rows[1].Message });
         }
     }
 }
