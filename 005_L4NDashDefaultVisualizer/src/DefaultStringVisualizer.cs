@@ -135,7 +135,7 @@ namespace L4NDashDefaultVisualizer
 
 		private string CutString(string str, int MaxLen, TruncateSide trunc)
 		{
-			if (str.Length < MaxLen)
+			if (str.Length <= MaxLen)
 			{
 				return str;
 			}

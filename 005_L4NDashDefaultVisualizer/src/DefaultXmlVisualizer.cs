@@ -118,19 +118,16 @@ namespace L4NDashDefaultVisualizer
 			}
 			catch(Exception)
 			{
+				if (maxLen > 0 && str.Length > maxLen) 
+				{
+					str = str.Substring(0, maxLen);
+				}
 				System.Text.StringBuilder sb = new System.Text.StringBuilder(str, str.Length*5/4);
 				sb = sb.Replace("<", "&lt;");
 				sb = sb.Replace(">", "&gt;");
 				sb = sb.Replace("\r\n","<br>");
 
-				if (maxLen > 0 && sb.Length > maxLen) 
-				{
-					return sb.ToString().Substring(0, maxLen);
-				}
-				else
-				{
-					return sb.ToString();
-				}
+				return sb.ToString();
 			}
 
 		}

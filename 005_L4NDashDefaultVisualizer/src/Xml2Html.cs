@@ -43,7 +43,7 @@ namespace L4NDashDefaultVisualizer
 			string s;
 			if (m_XmlItemNo == 0 && xi.StartIdx > 0)
 			{
-				s = m_XmlString.Substring(0, xi.StartIdx-1);
+				s = m_XmlString.Substring(0, xi.StartIdx);
 				m_HtmlString.Append(EscapeText(s), HtmlColor.Default);
 				m_HtmlString.Append("<br>", HtmlColor.NoColor);
 				m_CurHtmlLen += s.Length;
@@ -102,8 +102,8 @@ namespace L4NDashDefaultVisualizer
 					{
 						m_HtmlString.Append(m_IndentString, HtmlColor.NoColor);
 					}
-					m_HtmlString.Append("&lt;--", HtmlColor.Blue);
-					m_CurHtmlLen += 3;
+					m_HtmlString.Append("&lt;!--", HtmlColor.Blue);
+					m_CurHtmlLen += 4;
 					break;
 
 				case TokenTypes.Comment:

@@ -257,6 +257,12 @@ namespace L4NDashDefaultVisualizer
 			BasicToken xstart = mCurrentBasicToken;
 			MatchBasicToken(TokenTypes.Apostrophe);
 			LookAHeadForToken(TokenTypes.Apostrophe);
+			// the literal ends with the quote that it starts with
+			while (mCurrentBasicToken.TokenFirstChar != xstart.TokenFirstChar)
+			{
+				GetNextBasicToken();
+				LookAHeadForToken(TokenTypes.Apostrophe);
+			}
 			mCurrentXmlToken.TokenType = TokenTypes.Literal;
 			ExtractTokenPosition(xstart, mCurrentBasicToken);
 			EmitXmlToken(mCurrentXmlToken);
@@ -494,7 +500,7 @@ namespace L4NDashDefaultVisualizer
 				mCurrentBasicToken.TokenType = TokenTypes.Equal;
 				return;
 			}
-			if (mCurrentBasicToken.TokenFirstChar == '\"')
+			if (mCurrentBasicToken.TokenFirstChar == '\"' || mCurrentBasicToken.TokenFirstChar == '\'')
 			{
 				mCurrentBasicToken.TokenType = TokenTypes.Apostrophe;
 				return;

@@ -62,6 +62,8 @@ namespace L4NDash.Tests
             string xml = vm.LongVisualizer("locationinfo", "<data name='a' value='b' />");
             Assert.Contains("data", xml);
             Assert.DoesNotContain("<data", xml);
+            Assert.Contains("<Font Color=#ff0000>name</Font>", xml);
+            Assert.Contains("<Font Color=#0000ff>it's</Font>", vm.LongVisualizer("locationinfo", "<data value=\"it's\" />"));
         }
 
         [Theory]
