@@ -72,7 +72,7 @@ namespace L4NDashSqlServerProvider
 		// ------------------------------------------------------------------
 		public LogItemCollection GetLogItems( int Level, DateTime StartDate, DateTime EndDate, Filter Filter )
 		{
-			int noOfRows = 0;
+			int noOfRows = mMaxRowsToRetrieve;
 			LogItemCollection logRows = null;
 			SqlConnection sqlConn = null;
 			String sqlFilter = null;
@@ -197,7 +197,7 @@ namespace L4NDashSqlServerProvider
 				if( obj is int )
 					newItem.Id = (long) (int) obj;
 				else if( obj is long )
-					newItem.Id = (long) (int) (long) obj;
+					newItem.Id = (long) obj;
 
 				newItem.Date = sqlDr.GetDateTime( 1 );
 				if( ! sqlDr.IsDBNull( 2 ) )
@@ -271,7 +271,8 @@ namespace L4NDashSqlServerProvider
 					for( ; EOF && sumItem.Period == rd.GetInt32( 0 ); EOF = rd.Read() )
 					{
 						int levelIdx = mDataSourceConf.Levels.Str2Idx( rd.GetString( 3 ) );
-						sumItem.LevelCount[ levelIdx ] += rd.GetInt32( 4 );
+						if( levelIdx >= 0 )
+							sumItem.LevelCount[ levelIdx ] += rd.GetInt32( 4 );
 					}
 
 					sumRows.Add( sumItem );
