@@ -165,7 +165,7 @@ namespace L4NDash.PageDashboard
 				LogRowDetailView.Visible = false;
 				return;
 			}
-			LogItem Item = (LogItem)LogRows.LogItemCol[LogRowIndex];
+			LogItem Item = LogRows.LogItemCol[LogRowIndex];
 			if (Item != null)
 			{
 				LogRowDetailView.ViewLogItem = Item;

@@ -9,7 +9,7 @@ using log4net;
 namespace L4NDash
 {
 	/// <summary>
-	///		Summary description for _UcHeading.
+	/// Page heading user control
 	/// </summary>
 	public partial class UcHeading : System.Web.UI.UserControl
 	{
@@ -26,7 +26,6 @@ namespace L4NDash
 
             Version MyVer = L4NDashUtil.GetCurVersion();
     		laVersion.Text = "Version: " + MyVer.ToString(2);
-			bool IsBeta = AppConst.IsBeta;
 
 		}
 		#endregion

@@ -83,9 +83,9 @@ namespace L4NDash
 
             foreach( DataGridItem dgi in LogRowGrid.Items)
             {
-                int LevelIdx = dgi.DataSetIndex;
+                int RowIdx = dgi.DataSetIndex;
                 TableCell tc = dgi.Cells[2];
-                tc.CssClass = dsi.Levels.CssName(mliCol[LevelIdx].LevelIdx);
+                tc.CssClass = dsi.Levels.CssName(mliCol[RowIdx].LevelIdx);
             }
         }
         
