@@ -3,7 +3,7 @@ namespace ASP
     
     
     /// <summary>
-    /// usercontrol_uclogrows_ascx 的类。
+    /// View of the log rows user control
     /// </summary>
     public class usercontrol_uclogrows_ascx : global::L4NDash.UcLogRows
     {
@@ -718,7 +718,7 @@ namespace ASP
         }
         
         /// <summary>
-        /// 构建由最顶级控件的标记声明的控件的语法树。
+        /// Builds the control tree of the user control's markup
         /// </summary>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         protected override void FrameworkInitialize()

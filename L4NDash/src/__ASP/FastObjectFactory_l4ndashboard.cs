@@ -1,7 +1,6 @@
 namespace __ASP {
     /// <summary>
-    ///FastObjectFactory_l4ndashboard 类提供了创建创建速度更快的对象的方法。
-    ///这是通过避免在此非基于反射的类中使用反射实现的。
+    /// Creates the compiled page, user control and application types directly, without reflection.
     /// </summary>
     internal class FastObjectFactory_l4ndashboard {
         
