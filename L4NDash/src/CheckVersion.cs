@@ -39,21 +39,20 @@ namespace L4NDash
             WebResponse wresp = null;
             try
             {
-                L4NDash.L4NDashVersion L4NDashVersion = new L4NDashVersion();
                 XmlSerializer s = new XmlSerializer(typeof(L4NDashVersion));
 
-                HttpWebRequest hres = (HttpWebRequest)HttpWebRequest.Create(System.Configuration.ConfigurationSettings.AppSettings["VersionCheckUrl"] ?? "http://versioncheck.example/L4NDashVersion.xml");
-                hres.UserAgent = "L4NDash " + L4NDashUtil.GetCurVersion().ToString(4);
-                wresp = hres.GetResponse();
+                HttpWebRequest hreq = (HttpWebRequest)HttpWebRequest.Create(System.Configuration.ConfigurationSettings.AppSettings["VersionCheckUrl"] ?? "http://versioncheck.example/L4NDashVersion.xml");
+                hreq.UserAgent = "L4NDash " + L4NDashUtil.GetCurVersion().ToString(4);
+                wresp = hreq.GetResponse();
                 Stream stream = wresp.GetResponseStream();
                 Encoding encode = System.Text.Encoding.GetEncoding("utf-8");
                 vreader = new System.IO.StreamReader(stream, encode);
 
-                L4NDashVersion = (L4NDashVersion)s.Deserialize(vreader);
+                L4NDashVersion version = (L4NDashVersion)s.Deserialize(vreader);
                 vreader.Close();
                 wresp.Close();
                 
-                VersionInfo = L4NDashVersion;
+                VersionInfo = version;
                 Successful = true;
                 InProgress = false;
             }

@@ -14,7 +14,7 @@ namespace L4NDash
     {
         private static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
-        private static string _mAppDir = null;
+        private static string mAppDir = null;
 
         public static string StyleSheetRef()
         {
@@ -73,11 +73,11 @@ namespace L4NDash
             L4NDash.State.ApplicationData application = L4NDash.State.ApplicationData.GetApplication();
 
             System.Reflection.Assembly assem = System.Reflection.Assembly.GetExecutingAssembly();
-            Version a = assem.GetName().Version;
-            DateTime date1 = new DateTime(2000, 1, 1);
-            DateTime BuildDate = date1.AddDays(a.Build);
+            Version ver = assem.GetName().Version;
+            DateTime FirstBuildDay = new DateTime(2000, 1, 1);
+            DateTime BuildDate = FirstBuildDay.AddDays(ver.Build);
             
-            strRtn = "L4NDash version: " + a + "&nbsp;&nbsp;&nbsp;Build date: " + FNUtil.Date2UserFormat(BuildDate);
+            strRtn = "L4NDash version: " + ver + "&nbsp;&nbsp;&nbsp;Build date: " + FNUtil.Date2UserFormat(BuildDate);
             if (application != null)
             {
                 strRtn += "<br>License to: " + application.ProdKey.CompanyName +
@@ -160,13 +160,13 @@ namespace L4NDash
          ************************************************/
         public static string GetAppDirectory()
         {
-            if (_mAppDir == null)
+            if (mAppDir == null)
             {
                 HttpContext context = HttpContext.Current;
 
-                _mAppDir = context.Server.MapPath(context.Request.ApplicationPath);
+                mAppDir = context.Server.MapPath(context.Request.ApplicationPath);
             }
-            return _mAppDir;
+            return mAppDir;
         }
 
     }

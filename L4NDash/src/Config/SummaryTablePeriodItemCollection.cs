@@ -32,25 +32,25 @@ namespace L4NDash.Config
                 SummaryTablePeriodItem stItem = this[i];
 
 
-                DateTime calcBaseYear = DateTime.MaxValue;
-                DateTime calcEndYear = DateTime.MaxValue;
+                DateTime calcBase = DateTime.MaxValue;
+                DateTime calcEnd = DateTime.MaxValue;
                 
                 switch (stItem.PeriodStartType)
                 {
                     case SummaryTablePeriodItem.PeriodStartTypeValues.Now:
-                        calcBaseYear = DateTime.Now;
+                        calcBase = DateTime.Now;
                         break;
 
                     case SummaryTablePeriodItem.PeriodStartTypeValues.PreviousPeriodEnd:
                         if (prevPerEnd == DateTime.MaxValue)
                             throw new L4NDashException(log, "Config - <l4ndash> summarytableperiod using previousperiodend in first period");
-                        calcBaseYear = prevPerEnd;
+                        calcBase = prevPerEnd;
                         break;
 
                     case SummaryTablePeriodItem.PeriodStartTypeValues.PreviousPeriodStart:
                         if (prevPerBegin == DateTime.MaxValue)
                             throw new L4NDashException(log, "Config - <l4ndash> summarytableperiod using previousperiodstart in first period");
-                        calcBaseYear = prevPerBegin;
+                        calcBase = prevPerBegin;
                         break;
                 }
 
@@ -58,22 +58,22 @@ namespace L4NDash.Config
                 switch (stItem.TimeDiffType)
                 {
                     case SummaryTablePeriodItem.TimeDiffTypeValues.Hour:
-                        calcEndYear = calcBaseYear.AddHours(stItem.TimeDiffValue * -1);
+                        calcEnd = calcBase.AddHours(stItem.TimeDiffValue * -1);
                         break;
                     case SummaryTablePeriodItem.TimeDiffTypeValues.Day:
-                        calcEndYear = calcBaseYear.AddDays(stItem.TimeDiffValue * -1);
+                        calcEnd = calcBase.AddDays(stItem.TimeDiffValue * -1);
                         break;
                     case SummaryTablePeriodItem.TimeDiffTypeValues.Month:
-                        calcEndYear = calcBaseYear.AddMonths(stItem.TimeDiffValue * -1);
+                        calcEnd = calcBase.AddMonths(stItem.TimeDiffValue * -1);
                         break;
                     case SummaryTablePeriodItem.TimeDiffTypeValues.Year:
-                        calcEndYear = calcBaseYear.AddYears(stItem.TimeDiffValue * -1);
+                        calcEnd = calcBase.AddYears(stItem.TimeDiffValue * -1);
                         break;
                 }
-                stItem.PeriodEnd = calcBaseYear;
-                stItem.PeriodStart = calcEndYear;
-                prevPerBegin = calcBaseYear;
-                prevPerEnd = calcEndYear;
+                stItem.PeriodEnd = calcBase;
+                stItem.PeriodStart = calcEnd;
+                prevPerBegin = calcBase;
+                prevPerEnd = calcEnd;
             }
         }
     }

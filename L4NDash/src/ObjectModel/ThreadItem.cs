@@ -91,7 +91,7 @@ namespace L4NDash.ObjectModel
 
         public static ThreadItemCollection CreateFromLogItems(LogItemCollection LogCol)
         {
-            ThreadItemCollection RtnTranaactLst = new ThreadItemCollection();
+            ThreadItemCollection RtnThreadLst = new ThreadItemCollection();
 
             ThreadItem trItem;
 
@@ -100,9 +100,9 @@ namespace L4NDash.ObjectModel
                 trItem = new ThreadItem();
                 trItem.Name = item.Thread;
                 trItem.LastUsed = item.Date;
-                RtnTranaactLst.AddDistinctSorted(trItem);
+                RtnThreadLst.AddDistinctSorted(trItem);
             }
-            return RtnTranaactLst;
+            return RtnThreadLst;
         }
     }
 }

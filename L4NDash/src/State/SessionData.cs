@@ -86,7 +86,7 @@ namespace L4NDash.State
             }
 
 
-            // Make sure to bring the log4net logger up
+            // Read the levels and the search filters of every datasource, once for the application
             if (bCreateConfigObject)
             {
                 foreach (DataSourceItem dsi in ad.L4NDashConf.DataSourceCol)
