@@ -75,8 +75,6 @@ namespace L4NDashDefaultVisualizer
 		BasicToken mPrevBasicToken;
 		XmlToken mCurrentXmlToken;
 
-		private string debugstring;
-
 		private EmitXmlTokenMethod Emitter;
 
 
@@ -167,7 +165,7 @@ namespace L4NDashDefaultVisualizer
 				BypassSpace();
 				ParseLiteral();
 				BypassSpace();
-				ParseNameValuePer();
+				ParseNameValuePairs();
 			}
 			ParseBasicToken(TokenTypes.QuestionMark);
 			ParseBasicToken(TokenTypes.XmlTagEnd);
@@ -185,7 +183,7 @@ namespace L4NDashDefaultVisualizer
 			bool addedLine = false;
 			ParseName(TokenTypes.TagName);
 			BypassSpace();
-			ParseNameValuePer();
+			ParseNameValuePairs();
 			if (mCurrentBasicToken.TokenType == TokenTypes.XmlTagClose)
 			{
 				// completes with a "/>"
@@ -216,7 +214,7 @@ namespace L4NDashDefaultVisualizer
 			{
 				EmitFormatToken(TokenTypes.FormatLineBreak);
 			}
-			// now look for the "</" nameValuePer ">" if there is a starting tag
+			// now look for the "</" name ">" that closes the starting tag
 			ParseBasicToken(TokenTypes.XmlTagNamedClose);
 			ParseName(TokenTypes.TagName);
 			ParseBasicToken(TokenTypes.XmlTagEnd);
@@ -235,7 +233,7 @@ namespace L4NDashDefaultVisualizer
 		/// <summary>
 		/// Parse and emit a optional list of name = value pairs.
 		/// </summary>
-		private void ParseNameValuePer()
+		private void ParseNameValuePairs()
 		{
 			while (mCurrentBasicToken.TokenType == TokenTypes.Letter)
 			{
@@ -427,7 +425,6 @@ namespace L4NDashDefaultVisualizer
 				return;
 			}
 
-			debugstring = mXmlText.Substring(mPosition);
 			mCurrentBasicToken.TokenFirstChar = mXmlText[mPosition];
 			mPosition++;
 			mColumnNumber++;

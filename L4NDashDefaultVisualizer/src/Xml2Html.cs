@@ -184,10 +184,10 @@ namespace L4NDashDefaultVisualizer
 				if (doTagReplacement)
 				{
 					string newTag = "<br>" + indentString;
-					string foo = s.Replace("<", "&lt;");
-					foo = foo.Replace(">", "&gt;");
-					foo = foo.Replace("\r\n", newTag);
-					sb.Append(foo);
+					string escaped = s.Replace("<", "&lt;");
+					escaped = escaped.Replace(">", "&gt;");
+					escaped = escaped.Replace("\r\n", newTag);
+					sb.Append(escaped);
 				}
 				else
 				{
