@@ -99,8 +99,7 @@ namespace L4NDashSqlServerProvider
 			catch( Exception e )
 			{
 				sqlConn.Close();
-				ApplicationException ret = new ApplicationException( "Error reading logrows from database", e );
-				throw ret;
+				throw new ApplicationException( "Error reading logrows from database", e );
 			}
 			return logRows;
 		}
@@ -134,8 +133,7 @@ namespace L4NDashSqlServerProvider
 			catch( Exception e )
 			{
 				sqlConn.Close();
-				ApplicationException ret = new ApplicationException( "Error reading log rows from database", e );
-				throw ret;
+				throw new ApplicationException( "Error reading log rows from database", e );
 			}
 			return logRows;
 		}
@@ -165,8 +163,7 @@ namespace L4NDashSqlServerProvider
 			catch( Exception e )
 			{
 				sqlConn.Close();
-				ApplicationException ret = new ApplicationException( "Error reading log row from database", e );
-				throw ret;
+				throw new ApplicationException( "Error reading log row from database", e );
 			}
 
 			if( logRows != null && logRows.Count > 0 )
@@ -195,7 +192,7 @@ namespace L4NDashSqlServerProvider
 
 				object obj = sqlDr.GetValue( 0 );
 				if( obj is int )
-					newItem.Id = (long) (int) obj;
+					newItem.Id = (int) obj;
 				else if( obj is long )
 					newItem.Id = (long) obj;
 
@@ -257,8 +254,8 @@ namespace L4NDashSqlServerProvider
 
 				sumRows = new SummaryItemCollection();
 
-				bool EOF = rd.Read();
-				while( EOF )
+				bool hasRow = rd.Read();
+				while( hasRow )
 				{
 					SummaryItem sumItem = new SummaryItem( mDataSourceConf.Levels.Count );
 
@@ -268,7 +265,7 @@ namespace L4NDashSqlServerProvider
 					sumItem.StartDate = rd.GetDateTime( 5 );
 					sumItem.EndDate = rd.GetDateTime( 6 );
 
-					for( ; EOF && sumItem.Period == rd.GetInt32( 0 ); EOF = rd.Read() )
+					for( ; hasRow && sumItem.Period == rd.GetInt32( 0 ); hasRow = rd.Read() )
 					{
 						int levelIdx = mDataSourceConf.Levels.Str2Idx( rd.GetString( 3 ) );
 						if( levelIdx >= 0 )
@@ -284,8 +281,7 @@ namespace L4NDashSqlServerProvider
 			catch( Exception e )
 			{
 				sqlConn.Close();
-				ApplicationException ret = new ApplicationException( "Error reading summary from database", e );
-				throw ret;
+				throw new ApplicationException( "Error reading summary from database", e );
 			}
 			return sumRows;
 		}
@@ -319,27 +315,25 @@ namespace L4NDashSqlServerProvider
 
 				if( sqlDr.NextResult() && sqlDr.Read() && !sqlDr.IsDBNull( 0 ) )
 				{
-					DateTime date = sqlDr.GetDateTime( 0 );
-					ret.OldestRow = date;
+					ret.OldestRow = sqlDr.GetDateTime( 0 );
 				}
 
 				if( sqlDr.NextResult() && sqlDr.Read() )
 				{
 					string dataSize = sqlDr.GetString( 3 );
 					string indexSize = sqlDr.GetString( 4 );
-					int keyworkLength = dataSize.IndexOf( ' ' );
-					if( keyworkLength > 0 )
-						ret.DataSize = long.Parse( dataSize.Substring( 0, keyworkLength + 1 ) );
-					keyworkLength = indexSize.IndexOf( ' ' );
-					if( keyworkLength > 0 )
-						ret.IndexSize = long.Parse( indexSize.Substring( 0, keyworkLength + 1 ) );
+					int numberLength = dataSize.IndexOf( ' ' );
+					if( numberLength > 0 )
+						ret.DataSize = long.Parse( dataSize.Substring( 0, numberLength + 1 ) );
+					numberLength = indexSize.IndexOf( ' ' );
+					if( numberLength > 0 )
+						ret.IndexSize = long.Parse( indexSize.Substring( 0, numberLength + 1 ) );
 				}
 			}
 			catch( Exception e )
 			{
 				sqlConn.Close();
-				ApplicationException ret2 = new ApplicationException( "Error reading from log table in database", e );
-				throw ret2;
+				throw new ApplicationException( "Error reading from log table in database", e );
 			}
 
 			sqlConn.Close();
@@ -382,8 +376,7 @@ namespace L4NDashSqlServerProvider
 			catch( Exception e )
 			{
 				sqlConn.Close();
-				ApplicationException ret = new ApplicationException( "Error during clean up in log table", e );
-				throw ret;
+				throw new ApplicationException( "Error during clean up in log table", e );
 			}
 
 			sqlConn.Close();
@@ -431,8 +424,7 @@ namespace L4NDashSqlServerProvider
 			catch( Exception e )
 			{
 				sqlConn.Close();
-				ApplicationException ret = new ApplicationException( "Error reading logrows from database collecting all logger names", e );
-				throw ret;
+				throw new ApplicationException( "Error reading logrows from database collecting all logger names", e );
 			}
 			return loggers;
 		}
@@ -479,8 +471,7 @@ namespace L4NDashSqlServerProvider
 			catch( Exception e )
 			{
 				sqlConn.Close();
-				ApplicationException ret = new ApplicationException( "Error reading logrows from database collecting all Thread names", e );
-				throw ret;
+				throw new ApplicationException( "Error reading logrows from database collecting all Thread names", e );
 			}
 			return threads;
 		}
@@ -499,9 +490,8 @@ namespace L4NDashSqlServerProvider
 			}
 			catch( Exception e )
 			{
-				ApplicationException ret = new ApplicationException( "Error Connection to Datasource." +
+				throw new ApplicationException( "Error Connection to Datasource." +
 					" Error message: " + e.Message, e );
-				throw ret;
 			}
 			return dbConn;
 		}
