@@ -11,7 +11,7 @@ run=$top/.run
 mkdir -p "$run"
 
 dotnet build L4NDash.slnx -c Release -v q -nologo
-for d in L4NDash*/bin/Release/net48 007*/bin/Release/net48; do cp -f "$d"/*.dll site/bin/; done
+for d in L4NDash*/bin/Release/net48; do cp -f "$d"/*.dll site/bin/; done
 
 user=""
 [ "$(id -u)" = 0 ] && user="user root;"

@@ -13,29 +13,21 @@ using L4NDash.ObjectModel;
 namespace L4NDashXmlTextFileProvider
 {
   /// <summary>
-  /// A provider class that reads a directory contaning xml formated text files.
-  /// The directory may also be a network share.
+  /// A provider class that reads xml formated log files, written by log4net's XmlLayout.
+  /// The files may also lie on a network share.
   /// <br/>
-  ///  DataProvider configuration:
+  ///  DataProvider configuration (a datasource of the &lt;l4ndash&gt; section):
   /// <br/>
-  ///    <DataSource DataSourceId="1" Enabled="true" Caption="XML Files" ProviderDll="L4NDashXmlTextFileProvider.dll"
-  ///              ProviderClass="L4NDashXmlTextFileProvider.XmlTextFileProvider">
-  /// <br/>
-  ///       <Settings>
-  ///         <!--filename> may point to one sigle file or all files in a directory (do not use wild cards)-->
-  ///         <filename>C:\MySolution\MyApp\LogFiles</filename>
-  ///         <!-- maxrows" default is 1000-->
-  ///         <maxrows>125</maxrows>
-  ///       </Settings>
-  /// <br/>
-  ///       <Levels>
-  ///         <Level LevelIdx="0" LevelName="DEBUG" Enabled="false"/>
-  ///         <Level LevelIdx="1" LevelName="INFO" Enabled="true"/>
-  ///         <Level LevelIdx="2" LevelName="WARN" Enabled="true"/>
-  ///         <Level LevelIdx="3" LevelName="ERROR" Enabled="true"/>
-  ///         <Level LevelIdx="4" LevelName="FATAL" Enabled="true"/>
-  ///       </Levels>
-  ///     </DataSource>
+  ///    &lt;datasource name="XmlFiles" description="XML Files" assembly="L4NDashXmlTextFileProvider"
+  ///              type="L4NDashXmlTextFileProvider.XmlTextFileProvider"&gt;
+  ///      &lt;!-- filename: one file, a wildcard pattern (* or ?) or a comma separated list of them,
+  ///           relative to the site folder or rooted --&gt;
+  ///      &lt;setting name="filename" value="Logs/*.xml" /&gt;
+  ///      &lt;!-- maxrows: default is 1000 --&gt;
+  ///      &lt;setting name="maxrows" value="125" /&gt;
+  ///      &lt;!-- sleeponrename: milliseconds to wait before the files are read again when a file is added, renamed or deleted, default is 100 --&gt;
+  ///      &lt;setting name="sleeponrename" value="100" /&gt;
+  ///    &lt;/datasource&gt;
   /// </summary>
   public class XmlTextFileProvider : IDataProvider {
 
@@ -207,9 +199,7 @@ namespace L4NDashXmlTextFileProvider
     public ThreadItemCollection GetThreadItems() {
       LogItemCollection Records = GetAllLogEventsFromXmlTextFile();
 
-      ThreadItemCollection loadedEvents = ThreadItemCollection.CreateFromLogItems(Records);
-
-      return loadedEvents;
+      return ThreadItemCollection.CreateFromLogItems(Records);
     }
 
     /// <summary>
@@ -247,7 +237,7 @@ namespace L4NDashXmlTextFileProvider
         }
       }
 
-      XmlFileCache Cache = (XmlFileCache)this.mCacheEnt;
+      XmlFileCache Cache = this.mCacheEnt;
       if (Cache == null) {
         log.Warn("Did not find any cache entry when calculating space");
       } else {
@@ -269,17 +259,13 @@ namespace L4NDashXmlTextFileProvider
     /// <param name="Levels"></param>
     /// <returns></returns>
     public int CleanUpLogTable(DateTime Date, int[] Levels) {
-      int Count = 0;
-
-      return Count;
+      return 0;
     }
 
     private LogItemCollection GetAllLogEventsFromXmlTextFile() {
       XmlLogReader XmlReader = new XmlLogReader(this);
 
-      LogItemCollection Records = XmlReader.GetAllLogEventsFromXmlTextFile();
-
-      return Records;
+      return XmlReader.GetAllLogEventsFromXmlTextFile();
     }
     #endregion
   }

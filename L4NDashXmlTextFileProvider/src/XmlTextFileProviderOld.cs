@@ -3,7 +3,6 @@ using System.IO;
 using System.Xml;
 using System.Text;
 using System.Threading;
-using L4ND = L4NDash;
 using L4NDash;
 using L4NDash.Config;
 using L4NDash.ObjectModel;
@@ -31,8 +30,8 @@ namespace L4NDashXmlTextFileProvider
 
             try
             {
-                mFileName = (string)mDataSourceConf.Settings["filename"];
-                mCacheTime = int.Parse((string)mDataSourceConf.Settings["cachetime"]);
+                mFileName = mDataSourceConf.Settings["filename"];
+                mCacheTime = int.Parse(mDataSourceConf.Settings["cachetime"]);
                 CacheKey = "L4NDash.XMLTextFileProvider" + this.mFileName;
             }
             catch (Exception ex)
@@ -42,7 +41,7 @@ namespace L4NDashXmlTextFileProvider
 
             try
             {
-                mMaxRows = int.Parse((string)mDataSourceConf.Settings["maxrows"]);
+                mMaxRows = int.Parse(mDataSourceConf.Settings["maxrows"]);
             }
             catch { }
 
@@ -168,8 +167,7 @@ namespace L4NDashXmlTextFileProvider
 
         public int CleanUpLogTable(DateTime Date, int[] Levels)
         {
-            int res = 0;
-            return res;
+            return 0;
         }
 
         public LoggerItemCollection GetLoggerItems()
@@ -181,9 +179,7 @@ namespace L4NDashXmlTextFileProvider
         {
             LogItemCollection LogCol = GetAllLogEventsFromXmlTextFile();
 
-            ThreadItemCollection tic = ThreadItemCollection.CreateFromLogItems(LogCol);
-
-            return tic;
+            return ThreadItemCollection.CreateFromLogItems(LogCol);
         }
 
        
@@ -278,8 +274,6 @@ namespace L4NDashXmlTextFileProvider
         {
             DateTime t0 = DateTime.Now;
 
-            DateTime Date = DateTime.Now;
-            Date = Date.AddDays(-20);
             int id = LogCol.Count + 1;
 
             XmlDocument doc = new XmlDocument();
@@ -301,8 +295,6 @@ namespace L4NDashXmlTextFileProvider
                     log.Warn("Unknown xml node found while reading log file.");
                     continue;
                 }
-
-                Date = Date.AddSeconds(1);
 
                 LogItem li = ParseXmlLogEvent(node, id);
 
