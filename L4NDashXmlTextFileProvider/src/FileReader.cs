@@ -45,6 +45,14 @@ namespace L4NDashXmlTextFileProvider
             }
         }
 
+        /// <summary>
+        /// Position in the file after the last read: the end of the file as it was read, which may lie beyond the length it had before
+        /// </summary>
+        public long FilePosition
+        {
+            get { return m_fileStream.Position; }
+        }
+
         public override void Close()
         {
             m_fileStream.Close();

@@ -158,13 +158,12 @@ namespace L4NDashXmlTextFileProvider
             try
             {
                 this.ParseXmlString(fileReader, LogCol);
+                fc.FileSize = fileReader.FilePosition;
             }
             finally
             {
                 fileReader.Close();
             }
-
-            fc.FileSize = fileInfo.Length;
         }
 
         /// <summary>
